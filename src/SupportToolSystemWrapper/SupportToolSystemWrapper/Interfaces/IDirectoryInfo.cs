@@ -1,0 +1,9 @@
+using System.IO;
+
+namespace SupportToolSystemWrapper.Interfaces
+{
+    public interface IDirectoryInfo
+    {
+        IFileInfo[] GetFiles(string pattern, SearchOption searchOption);
+    }
+}

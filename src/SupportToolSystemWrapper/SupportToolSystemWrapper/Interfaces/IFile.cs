@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Text;
+
+namespace SupportToolSystemWrapper.Interfaces
+{
+    public interface IFile
+    {
+        void AppendAllLines(string path, IEnumerable<string> contents);
+        void Delete(string fileName);
+        bool Exists(string startInfoFileName);
+        void WriteAllText(string fileName, string contents, Encoding ascii);
+        void WriteAllText(string fileName, string contents);
+        string ReadAllText(string path);
+        byte[] ReadAllBytes(string path);
+        IStreamWriter CreateText(string path);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SupportToolSystemWrapper.Interfaces
+{
+    public interface IFileInfoFactory
+    {
+        IFileInfo Create(string filename);
+    }
+}

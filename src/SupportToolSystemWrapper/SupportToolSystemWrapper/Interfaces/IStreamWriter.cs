@@ -1,0 +1,9 @@
+using System.IO;
+
+namespace SupportToolSystemWrapper.Interfaces
+{
+    public interface IStreamWriter
+    {
+        StreamWriter StreamWriterInstance { get; }
+    }
+}
