@@ -17,14 +17,14 @@ namespace SupportToolSystemWrapper
             File.Delete(fileName);
         }
 
-        public bool Exists(string startInfoFileName)
+        public bool Exists(string fileName)
         {
-            return File.Exists(startInfoFileName);
+            return File.Exists(fileName);
         }
 
-        public void WriteAllText(string fileName, string contents, Encoding ascii)
+        public void WriteAllText(string fileName, string contents, Encoding encoding)
         {
-            File.WriteAllText(fileName, contents, ascii);
+            File.WriteAllText(fileName, contents, encoding);
         }
 
         public void WriteAllText(string fileName, string contents)

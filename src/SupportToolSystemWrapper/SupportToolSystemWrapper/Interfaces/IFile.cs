@@ -7,8 +7,8 @@ namespace SupportToolSystemWrapper.Interfaces
     {
         void AppendAllLines(string path, IEnumerable<string> contents);
         void Delete(string fileName);
-        bool Exists(string startInfoFileName);
-        void WriteAllText(string fileName, string contents, Encoding ascii);
+        bool Exists(string fileName);
+        void WriteAllText(string fileName, string contents, Encoding encoding);
         void WriteAllText(string fileName, string contents);
         string ReadAllText(string path);
         byte[] ReadAllBytes(string path);
