@@ -14,14 +14,14 @@ namespace SupportToolSystemWrapper
             return Path.GetDirectoryName(path);
         }
 
-        public string GetFileName(string archiveBaseFilePath)
+        public string GetFileName(string path)
         {
-            return Path.GetFileName(archiveBaseFilePath);
+            return Path.GetFileName(path);
         }
 
-        public string GetFileNameWithoutExtension(string archiveBaseFilePath)
+        public string GetFileNameWithoutExtension(string path)
         {
-            return Path.GetFileNameWithoutExtension(archiveBaseFilePath);
+            return Path.GetFileNameWithoutExtension(path);
         }
 
         public string GetTempPath()

@@ -3,9 +3,9 @@ namespace SupportToolSystemWrapper.Interfaces
     public interface IPath
     {
         string Combine(string baseFolderPath, string baseFileName);
-        string GetDirectoryName(string archiveBaseFilePath);
-        string GetFileName(string archiveBaseFilePath);
-        string GetFileNameWithoutExtension(string archiveBaseFilePath);
+        string GetDirectoryName(string path);
+        string GetFileName(string path);
+        string GetFileNameWithoutExtension(string path);
         string GetTempPath();
         string GetExtension(string filePath);
     }
