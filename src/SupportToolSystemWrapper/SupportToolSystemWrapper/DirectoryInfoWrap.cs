@@ -17,7 +17,7 @@ namespace SupportToolSystemWrapper
         {
             return _directoryInfo
                 .GetFiles(pattern, searchOption)
-                .Select(di => (IFileInfo)new FileInfoWrap(di))
+                .Select(fileInfo => (IFileInfo)new FileInfoWrap(fileInfo))
                 .ToArray();
         }
     }
