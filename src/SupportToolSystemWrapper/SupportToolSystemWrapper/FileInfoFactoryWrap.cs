@@ -7,8 +7,7 @@ namespace SupportToolSystemWrapper
     {
         public IFileInfo Create(string filename)
         {
-            var fileInfo = new FileInfo(filename);
-            return new FileInfoWrap(fileInfo);
+            return new FileInfoWrap(new FileInfo(filename));
         }
     }
 }

@@ -7,8 +7,7 @@ namespace SupportToolSystemWrapper
     {
         public IFileSystemWatcher Create(string path, string filter)
         {
-            var fileSystemWatcher = new FileSystemWatcher(path, filter);
-            return new FileSystemWatcherWrap(fileSystemWatcher);
+            return new FileSystemWatcherWrap(new FileSystemWatcher(path, filter));
         }
     }
 }
